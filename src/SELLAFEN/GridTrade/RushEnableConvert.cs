@@ -1,0 +1,57 @@
+using System;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting;
+using System.Windows;
+using System.Globalization;
+using Newtonsoft.Json;
+using System.Windows.Data;
+
+namespace SELLAFEN.GridTrade
+{
+    public class RushEnableConvert : IMultiValueConverter
+    {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            try
+            {
+                // Each value is unboxed with an exact cast, so a bound value that is not a boxed
+                // double (for example an int or UnsetValue) throws and ends up disabled through
+                // the catch.
+                double last = (double)values[0];
+                double dostalling = (double)values[1];
+                TriggersType dStop = (TriggersType)values[2];
+
+                switch (dStop)
+                {
+                    case TriggersType.High:
+                        // Equality counts as reached: the control stays enabled when the last
+                        // price equals the trigger.
+                        if (last < dostalling)
+                            return false;
+                        else
+                            break;
+                    case TriggersType.Low:
+                        if (last > dostalling)
+                            return false;
+                        else
+                            break;
+                    // Any direction other than High or Low disables the control.
+                    default:
+                        return false;
+                }
+
+                return true;
+            }
+            catch (Exception exception)
+            {
+                // Missing, short or mistyped bindings disable the control instead of throwing.
+                return false;
+            }
+        }
+
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
