@@ -18,20 +18,20 @@ namespace SELLAFEN.GridTrade
                 // double (for example an int or UnsetValue) throws and ends up disabled through
                 // the catch.
                 double last = (double)values[0];
-                double dostalling = (double)values[1];
-                TriggersType dStop = (TriggersType)values[2];
+                double triggerPrice = (double)values[1];
+                TriggersType triggerType = (TriggersType)values[2];
 
-                switch (dStop)
+                switch (triggerType)
                 {
                     case TriggersType.High:
                         // Equality counts as reached: the control stays enabled when the last
                         // price equals the trigger.
-                        if (last < dostalling)
+                        if (last < triggerPrice)
                             return false;
                         else
                             break;
                     case TriggersType.Low:
-                        if (last > dostalling)
+                        if (last > triggerPrice)
                             return false;
                         else
                             break;
@@ -42,7 +42,7 @@ namespace SELLAFEN.GridTrade
 
                 return true;
             }
-            catch (Exception exception)
+            catch (Exception)
             {
                 // Missing, short or mistyped bindings disable the control instead of throwing.
                 return false;
