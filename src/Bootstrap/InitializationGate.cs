@@ -1,6 +1,4 @@
 using System.Runtime.CompilerServices;
-using System.Windows;
-using System.Windows.Controls;
 
 namespace Bootstrap
 {

@@ -1,9 +1,5 @@
 using System;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting;
-using System.Windows;
 using System.Globalization;
-using Newtonsoft.Json;
 using System.Windows.Data;
 
 namespace SELLAFEN.GridTrade
