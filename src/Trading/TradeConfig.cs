@@ -21,13 +21,13 @@ namespace Trading
         private long sellAmount;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private double primaryRate;
+        private double buyBalance;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private double secondaryRate;
+        private double sellBalance;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private double tertiaryRate;
+        private double rotationBalance;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private long rotationNumber;
@@ -63,49 +63,49 @@ namespace Trading
         }
 
         /// <summary>
-        /// The three rates use explicit Get/Set methods rather than properties, so data binding and
+        /// The three balances use explicit Get/Set methods rather than properties, so data binding and
         /// property-based serializers will not see them.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public double GetPrimaryRate()
+        public double GetBuyBalance()
         {
-            return primaryRate;
+            return buyBalance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public void SetPrimaryRate(double c)
+        public void SetBuyBalance(double value)
         {
-            primaryRate = c;
+            buyBalance = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public double GetSecondaryRate()
+        public double GetSellBalance()
         {
-            return secondaryRate;
+            return sellBalance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public void SetSecondaryRate(double c)
+        public void SetSellBalance(double value)
         {
-            secondaryRate = c;
+            sellBalance = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public double GetTertiaryRate()
+        public double GetRotationBalance()
         {
-            return tertiaryRate;
+            return rotationBalance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public void SetTertiaryRate(double c)
+        public void SetRotationBalance(double value)
         {
-            tertiaryRate = c;
+            rotationBalance = value;
         }
 
         /// <summary>
